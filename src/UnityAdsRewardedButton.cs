@@ -22,9 +22,9 @@ public class UnityAdsRewardedButton : MonoBehaviour {
 		// instance.
 		if(flag){
 
-			// Only the hero named by the "Player" pref counts, at health 1 to 20 inclusive, and
+			// Only the hero named by the "player" pref counts, at health 1 to 20 inclusive, and
 			// only when a rewarded ad is ready.
-			if(PlayerPrefs.GetString ("Player") == "New Spiderman" && spider.GetComponent<vCharacter> ().currentHealth > 0 && spider.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
+			if(PlayerPrefs.GetString ("player") == "New Spiderman" && spider.GetComponent<vCharacter> ().currentHealth > 0 && spider.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
 				print ("Reward Work");
 				AdPan.SetActive (true);
 				Time.timeScale = 0;
@@ -32,7 +32,7 @@ public class UnityAdsRewardedButton : MonoBehaviour {
 
 			}
 
-			if(PlayerPrefs.GetString ("Player") == "New Superman" && super.GetComponent<vCharacter> ().currentHealth > 0 && super.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
+			if(PlayerPrefs.GetString ("player") == "New Superman" && super.GetComponent<vCharacter> ().currentHealth > 0 && super.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
 				print ("Reward Work");
 				AdPan.SetActive (true);
 				Time.timeScale = 0;
@@ -40,7 +40,7 @@ public class UnityAdsRewardedButton : MonoBehaviour {
 
 			}
 
-			if(PlayerPrefs.GetString ("Player") == "New Hulk" && hulk.GetComponent<vCharacter> ().currentHealth > 0 && hulk.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
+			if(PlayerPrefs.GetString ("player") == "New Hulk" && hulk.GetComponent<vCharacter> ().currentHealth > 0 && hulk.GetComponent<vCharacter> ().currentHealth <= 20 && Advertisement.IsReady(zoneId)){
 				print ("Reward Work");
 				AdPan.SetActive (true);
 				Time.timeScale = 0;
