@@ -56,7 +56,7 @@ public class menuScr : MonoBehaviour {
         if(graphicSlider.value >= 0.3f && graphicSlider.value < 0.65f)
         QualitySettings.SetQualityLevel(3);
 
-        if(graphicSlider.value >= 0.65 && graphicSlider.value < 1.0f)
+        if(graphicSlider.value >= 0.65f && graphicSlider.value < 1.0f)
         QualitySettings.SetQualityLevel(5);
     }
 
