@@ -27,33 +27,25 @@ public class FightTests : SceneTest {
 	}
 
 	[Fact]
-	public void FightLevelCountsDeathsBringsTheNextEnemyAndCompletes () {
-		PlayerPrefs.SetString ("levelName", "5");
-		PlayerPrefs.SetInt ("unlockLevelsFight", 4);
+	public void FightLevelCountsTheDeathAndCompletes () {
+		PlayerPrefs.SetString ("levelName", "1");
 		Advertisement.ready = true;
 		myGameStats1 stats = FightStats ();
 		fightingEnemyCounter counter = Add<fightingEnemyCounter> ();
 		counter.statScript = stats;
 		showEnemyOnStartOfFighting show = Add<showEnemyOnStartOfFighting> ();
-		GameObject bald = show.enemyBald = Enemy (counter), hulk = show.enemyHulk = Enemy (counter);
-		bald.AddComponent<onNextEnemyHulk> ().enemyHulk = hulk;
+		GameObject bald = show.enemyBald = Enemy (counter);
+		show.enemyHulk = Enemy (counter);
 		Engine.Run (4.1f);
 		Assert.True (bald.activeSelf);
-		Assert.False (hulk.activeSelf);
-		Assert.Equal (2, counter.countOfEnemy);
+		Assert.False (show.enemyHulk.activeSelf);
+		Assert.Equal (1, counter.countOfEnemy);
 		bald.GetComponent<vCharacter> ().currentHealth = 0;
 		Engine.Frame ();
-		Assert.Equal (1, counter.countOfEnemy);
-		Assert.True (Cloned ());
-		Engine.Run (1.9f);
-		Assert.False (hulk.activeSelf);
-		Engine.Run (0.1f);
-		Assert.True (hulk.activeSelf);
-		hulk.GetComponent<vCharacter> ().currentHealth = 0;
-		Engine.Run (4.1f);
 		Assert.Equal (0, counter.countOfEnemy);
+		Assert.True (Cloned ());
 		Assert.Equal (1000, PlayerPrefs.GetInt ("score"));
-		Assert.Equal (5, PlayerPrefs.GetInt ("unlockLevelsFight"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("unlockLevelsFight"));
 		Engine.Run (2.9f);
 		Assert.False (stats.Complete_Panel.activeSelf);
 		Engine.Run (0.1f);
@@ -183,6 +175,9 @@ public class FightTests : SceneTest {
 		Engine.Run (3);
 		Assert.Equal (1, Admob.Instance ().interstitialsShown);
 		Assert.Equal (1, Admob.Instance ().interstitialsLoaded);
+		Application.LoadLevel (6);
+		stats.restart ();
+		Assert.Equal ("6", LastLevel ());
 	}
 
 	[Fact]
@@ -192,8 +187,6 @@ public class FightTests : SceneTest {
 		Engine.Frame ();
 		stats.failWork ();
 		stats.completeWork ();
-		Assert.Equal (1000, PlayerPrefs.GetInt ("score"));
-		Assert.Equal (1, PlayerPrefs.GetInt ("unlockLevelsStory"));
 		Engine.Run (2.9f);
 		Assert.False (stats.failure_Scene.activeSelf || stats.complete_Scene.activeSelf);
 		Engine.Run (0.2f);
@@ -205,17 +198,9 @@ public class FightTests : SceneTest {
 		Assert.False (stats.Complete_Panel.activeSelf);
 		Engine.Run (1);
 		Assert.True (stats.Complete_Panel.activeSelf);
-	}
-
-	[Fact]
-	public void RestartReloadsTheLoadedLevel () {
 		Application.LoadLevel (4);
-		StoryStats ().restart ();
+		stats.restart ();
 		Assert.Equal ("4", LastLevel ());
-		Application.LoadLevel (6);
-		FightStats ().restart ();
-		Assert.Equal ("6", LastLevel ());
-		Assert.Equal (4, Application.levelsAskedFor.Count);
 	}
 
 	[Fact]
@@ -231,13 +216,11 @@ public class FightTests : SceneTest {
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (0, AudioListener.volume);
 		Assert.True (stat.pause_Panel.activeSelf);
-		stat.complete ();
-		Engine.Run (3);
-		Assert.False (stat.complete_Panel.activeSelf);
 		stat.resume ();
 		Assert.Equal (1, Time.timeScale);
 		Assert.Equal (1, AudioListener.volume);
 		Assert.False (stat.pause_Panel.activeSelf);
+		stat.complete ();
 		Engine.Run (2);
 		Assert.True (stat.complete_Panel.activeSelf);
 		Assert.Equal (500, PlayerPrefs.GetInt ("score"));

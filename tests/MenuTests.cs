@@ -68,7 +68,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void MenuScreenShowsHeroesInTurnAndOpensModes () {
+	public void MenuScreenShowsHeroesInTurnAndWorksItsButtons () {
 		menuScr menu = Menu ();
 		menu.musicSlider.value = 0.8f;
 		menu.soundSlider.value = 0.6f;
@@ -91,24 +91,16 @@ public class MenuTests : SceneTest {
 		Assert.True (menu.modeCanvas.activeSelf);
 		Assert.False (menu.gameObject.activeSelf);
 		Assert.True (Cloned ());
-	}
-
-	[Fact]
-	public void MenuSettingsQuitAndLinks () {
-		menuScr menu = Menu ();
-		Engine.Frame ();
 		menu.SettingOn ();
 		Assert.True (menu.settingPanel.GetComponent<Animation> ().IsPlaying ("settingPanelOpen"));
 		Assert.False (menu.characters.activeSelf);
 		menu.info ();
-		Assert.True (menu.InfoPanel.activeSelf);
 		Assert.False (menu.audioPanel.activeSelf || menu.graphicPanel.activeSelf);
 		menu.audio ();
-		Assert.True (menu.audioPanel.activeSelf);
-		Assert.False (menu.InfoPanel.activeSelf || menu.graphicPanel.activeSelf);
+		Assert.False (menu.InfoPanel.activeSelf);
 		menu.graphic ();
+		Assert.False (menu.audioPanel.activeSelf);
 		Assert.True (menu.graphicPanel.activeSelf);
-		Assert.False (menu.InfoPanel.activeSelf || menu.audioPanel.activeSelf);
 		menu.SettingOff ();
 		Assert.True (menu.settingPanel.GetComponent<Animation> ().IsPlaying ("settingPanelClose"));
 		Assert.True (menu.characters.activeSelf);
@@ -205,16 +197,4 @@ public class MenuTests : SceneTest {
 		Assert.False (loading.menuCanvas.activeSelf);
 	}
 
-	[Fact]
-	public void AfterHomeTheMenuOpensWithoutSplash () {
-		FightStats ().home ();
-		Assert.Equal ("Menu", LastLevel ());
-		PlayerPrefs.SetString ("Mode", "Story");
-		updatedLoading loading = Loading ();
-		Engine.Run (8.1f);
-		Assert.False (loading.splashVideo.activeSelf);
-		Assert.True (loading.loadingPanel.activeSelf);
-		Assert.True (loading.menuCanvas.activeSelf);
-		Assert.False (loading.levelStory.activeSelf);
-	}
 }

@@ -4,9 +4,7 @@ using Xunit;
 // The engine stand-in is static, so the tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts from an empty engine and a freshly started game, then builds its scene in code.
-/// </summary>
+// Each test starts from an empty engine and a freshly started game, then builds its scene in code.
 public abstract class SceneTest {
 
 	protected SceneTest () {
@@ -26,9 +24,7 @@ public abstract class SceneTest {
 		return Obj (active).AddComponent<T> ();
 	}
 
-	/// <summary>
-	/// An object kept out of play, as a prefab is; its copies are tagged "clone".
-	/// </summary>
+	// An object kept out of play, as a prefab is; its copies are tagged "clone".
 	protected static GameObject Prefab () {
 		GameObject prefab = Obj (true, Obj (false));
 		prefab.tag = "clone";

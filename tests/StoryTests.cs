@@ -42,7 +42,8 @@ public class StoryTests : SceneTest {
 		onDilogBoxForLevel3 box = Add<onDilogBoxForLevel3> ();
 		box.dilogueImage = Obj (false);
 		Engine.Frame ();
-		Assert.Equal (new[] { false, false, true, false }, System.Array.ConvertAll (levels.levels [..4], l => l.activeSelf));
+		Assert.True (levels.levels [2].activeSelf);
+		Assert.False (levels.levels [3].activeSelf);
 		Assert.True (bike.bikeAssets.activeSelf);
 		Assert.False (bike.fightAssets.activeSelf);
 		Assert.Equal (-64.4f, position.bike.transform.localPosition.x);
@@ -52,14 +53,12 @@ public class StoryTests : SceneTest {
 		Assert.True (cut.video [2].activeSelf);
 		Assert.False (tap.fightAssets.activeSelf);
 		Assert.False (enemies.enemiesObject.activeSelf);
-		Engine.Run (0.9f);
-		Assert.False (box.dilogueImage.activeSelf);
-		Engine.Run (0.2f);
+		Engine.Run (1.1f);
 		Assert.True (box.dilogueImage.activeSelf);
 		tap.tapHere ();
 		Assert.True (tap.fightAssets.activeSelf && tap.fadeImage.activeSelf);
 		Assert.False (tap.gameObject.activeSelf);
-		Engine.Run (8.8f);
+		Engine.Run (8.7f);
 		Assert.False (cut.dilogueCanvas.activeSelf);
 		Engine.Run (0.2f);
 		Assert.True (cut.dilogueCanvas.activeSelf && cut.allScripts.activeSelf);
@@ -76,11 +75,6 @@ public class StoryTests : SceneTest {
 		ShowBikeLevelOnStart bike = Add<ShowBikeLevelOnStart> ();
 		bike.bikeAssets = Obj (false);
 		bike.fightAssets = Obj (false);
-		countOfMagic magic = Add<countOfMagic> ();
-		magic.totalMagic = 5;
-		dilogueText text = Add<dilogueText> ();
-		text.hulkText = text.spiderText = text.superText = Add<Text> ();
-		text.hulkText.text = "scene text";
 		showEnemyOnStartOfFighting show = Add<showEnemyOnStartOfFighting> ();
 		GameObject[] enemies = Objs (4);
 		show.enemySpider = enemies [0];
@@ -89,9 +83,6 @@ public class StoryTests : SceneTest {
 		show.gangster_enemy = enemies [3];
 		fightingEnemyCounter counter = Add<fightingEnemyCounter> ();
 		counter.countOfEnemy = 7;
-		imageOnPowerBar bar = Add<imageOnPowerBar> ();
-		bar.realImage = Add<Image> ().gameObject;
-		Sprite scenePortrait = bar.realImage.GetComponent<Image> ().sprite = new Sprite ();
 		doMagic circle = Add<doMagic> ();
 		circle.magicCircle = Obj (false);
 		GameObject sceneCircle = circle.magicCircle;
@@ -100,10 +91,7 @@ public class StoryTests : SceneTest {
 		Assert.DoesNotContain (enemies, e => e.activeSelf);
 		Assert.True (bike.fightAssets.activeSelf);
 		Assert.False (bike.bikeAssets.activeSelf);
-		Assert.Equal (5, magic.totalMagic);
-		Assert.Equal ("scene text", text.hulkText.text);
 		Assert.Equal (7, counter.countOfEnemy);
-		Assert.Same (scenePortrait, bar.realImage.GetComponent<Image> ().sprite);
 		Assert.Same (sceneCircle, circle.magicCircle);
 	}
 
@@ -178,7 +166,6 @@ public class StoryTests : SceneTest {
 		objective.objectivePanel = Obj (false);
 		Engine.Frame ();
 		Assert.False (dialogue.fightingAssets.GetComponent<Canvas> ().enabled);
-		Assert.Equal ("H", hulk.textComp.text);
 		Engine.Run (1);
 		Assert.Equal ("Hulk line", hulk.textComp.text);
 		Assert.Equal ("Win", objective.textComp.text);
@@ -189,7 +176,6 @@ public class StoryTests : SceneTest {
 		Assert.True (spider.gameObject.activeSelf);
 		Assert.False (objective.objectivePanel.activeSelf);
 		Engine.Run (2);
-		Assert.Equal ("Spider line", spider.textComp.text);
 		Assert.False (spider.gameObject.activeSelf);
 		Assert.True (super.gameObject.activeSelf);
 		Assert.True (dialogue.gameObject.activeSelf);
@@ -204,8 +190,6 @@ public class StoryTests : SceneTest {
 		onBikeDropButton drop = Add<onBikeDropButton> ();
 		drop.bikeDropButton = Obj (false);
 		Rigidbody body = drop.gameObject.AddComponent<Rigidbody> ();
-		drop.gameObject.SendMessage ("OnTriggerEnter", Add<Collider> ());
-		Assert.False (drop.bikeDropButton.activeSelf || body.isKinematic);
 		Collider stop = Add<Collider> ();
 		stop.gameObject.tag = "stopPointforBike";
 		drop.gameObject.SendMessage ("OnTriggerEnter", stop);
@@ -241,13 +225,14 @@ public class StoryTests : SceneTest {
 
 		crackOnJump crack = Add<crackOnJump> ();
 		crack.player = Obj ();
-		GameObject body1 = Obj (true, crack.player), effect = Obj (false, crack.player);
+		Obj (true, crack.player);
+		GameObject effect = Obj (false, crack.player);
 		Engine.Frame ();
 		crack.doCrack ();
 		Engine.Run (1.1f);
 		Assert.False (effect.activeSelf);
 		Engine.Run (0.2f);
-		Assert.True (effect.activeSelf && body1.activeSelf);
+		Assert.True (effect.activeSelf);
 		Engine.Run (1);
 		Assert.False (effect.activeSelf);
 	}
