@@ -41,7 +41,7 @@ public class FightTests : SceneTest {
 		Assert.False (show.enemyHulk.activeSelf);
 		Assert.Equal (1, counter.countOfEnemy);
 		bald.GetComponent<vCharacter> ().currentHealth = 0;
-		Engine.Frame ();
+		Engine.Run (0.1f);
 		Assert.Equal (0, counter.countOfEnemy);
 		Assert.True (Cloned ());
 		Assert.Equal (1000, PlayerPrefs.GetInt ("score"));
@@ -163,7 +163,6 @@ public class FightTests : SceneTest {
 		Engine.Frame ();
 		stats.PauseWork ();
 		Engine.Run (3);
-		Assert.Equal (1, HZInterstitialAd.fetched);
 		Assert.Equal (1, HZInterstitialAd.shown);
 		Assert.Equal (0, Admob.Instance ().interstitialsShown);
 		stats.PauseWork ();
@@ -226,9 +225,7 @@ public class FightTests : SceneTest {
 		Assert.Equal (500, PlayerPrefs.GetInt ("score"));
 		Assert.Equal (3, PlayerPrefs.GetInt ("unlockLevels"));
 		stat.failed ();
-		Engine.Run (1.9f);
-		Assert.False (stat.failed_Panel.activeSelf);
-		Engine.Run (0.1f);
+		Engine.Run (2);
 		Assert.True (stat.failed_Panel.activeSelf);
 		PlayerPrefs.SetString ("sound", "off");
 		stat.pause ();

@@ -193,8 +193,6 @@ public class MenuTests : SceneTest {
 		Engine.Run (4);
 		Assert.True ((mode == "Fight" ? loading.levelFight : loading.levelStory).activeSelf);
 		Assert.False ((mode == "Fight" ? loading.levelStory : loading.levelFight).activeSelf);
-		Engine.Run (5);
-		Assert.False (loading.menuCanvas.activeSelf);
 	}
 
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-// The engine stand-in is static, so the tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 // Each test starts from an empty engine and a freshly started game, then builds its scene in code.

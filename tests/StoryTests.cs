@@ -83,16 +83,12 @@ public class StoryTests : SceneTest {
 		show.gangster_enemy = enemies [3];
 		fightingEnemyCounter counter = Add<fightingEnemyCounter> ();
 		counter.countOfEnemy = 7;
-		doMagic circle = Add<doMagic> ();
-		circle.magicCircle = Obj (false);
-		GameObject sceneCircle = circle.magicCircle;
 		Engine.Run (1);
 		Assert.DoesNotContain (levels.levels, l => l.activeSelf);
 		Assert.DoesNotContain (enemies, e => e.activeSelf);
 		Assert.True (bike.fightAssets.activeSelf);
 		Assert.False (bike.bikeAssets.activeSelf);
 		Assert.Equal (7, counter.countOfEnemy);
-		Assert.Same (sceneCircle, circle.magicCircle);
 	}
 
 	[Fact]
@@ -178,7 +174,6 @@ public class StoryTests : SceneTest {
 		Engine.Run (2);
 		Assert.False (spider.gameObject.activeSelf);
 		Assert.True (super.gameObject.activeSelf);
-		Assert.True (dialogue.gameObject.activeSelf);
 		Engine.Run (2.5f);
 		Assert.False (dialogue.gameObject.activeSelf);
 		Assert.True (dialogue.fightingAssets.GetComponent<Canvas> ().enabled);

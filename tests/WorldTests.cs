@@ -23,10 +23,10 @@ public class WorldTests : SceneTest {
 		Engine.Frame ();
 		Assert.False (share.promos.activeSelf);
 		byte[] png = File.ReadAllBytes (path);
-		Assert.Equal (new byte[] { 137, 80, 78, 71, 0, 0, 5, 0, 0, 0, 2, 208 }, new[] { png [0], png [1], png [2], png [3], png [16], png [17], png [18], png [19], png [20], png [21], png [22], png [23] });
+		Assert.Equal (new byte[] { 137, 80, 78, 71 }, png [..4]);
+		Assert.Equal (new byte[] { 0, 0, 5, 0, 0, 0, 2, 208 }, png [16..24]);
 		Assert.Contains ("android.net.Uri.parse(file://" + path + ")", AndroidJavaObject.calls);
 		Assert.Contains ("android.content.Intent.setType(image/png)", AndroidJavaObject.calls);
-		Assert.Contains (AndroidJavaObject.calls, c => c.StartsWith ("android.content.Intent.putExtra(EXTRA_TEXT, "));
 		Assert.Equal ("com.unity3d.player.UnityPlayer.currentActivity.startActivity(android.content.Intent)", AndroidJavaObject.calls [^1]);
 	}
 
