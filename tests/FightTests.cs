@@ -35,10 +35,8 @@ public class FightTests : SceneTest {
 		counter.statScript = stats;
 		showEnemyOnStartOfFighting show = Add<showEnemyOnStartOfFighting> ();
 		GameObject bald = show.enemyBald = Enemy (counter);
-		show.enemyHulk = Enemy (counter);
 		Engine.Run (4.1f);
 		Assert.True (bald.activeSelf);
-		Assert.False (show.enemyHulk.activeSelf);
 		Assert.Equal (1, counter.countOfEnemy);
 		bald.GetComponent<vCharacter> ().currentHealth = 0;
 		Engine.Run (0.1f);

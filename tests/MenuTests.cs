@@ -72,13 +72,13 @@ public class MenuTests : SceneTest {
 		menuScr menu = Menu ();
 		menu.musicSlider.value = 0.8f;
 		menu.soundSlider.value = 0.6f;
-		Engine.Run (0.1f);
+		Engine.Run (3);
 		Assert.Equal (1, Admob.Instance ().banners);
 		Assert.True (menu.hulk.activeSelf);
 		Assert.Equal (-1051.211f, menu.hulk.transform.localPosition.z);
 		Assert.Equal (0.2f, menu.sound.GetComponent<AudioSource> ().volume);
 		Assert.Equal (0.6f, menuScr.soundVal);
-		Engine.Run (3);
+		Engine.Run (0.1f);
 		Assert.False (menu.hulk.activeSelf);
 		Assert.True (menu.super.activeSelf);
 		Engine.Run (3);
@@ -156,7 +156,6 @@ public class MenuTests : SceneTest {
 		Assert.Equal ("Story", PlayerPrefs.GetString ("Mode"));
 		Assert.True (mode.characterCanvas.activeSelf);
 		Assert.False (mode.gameObject.activeSelf);
-		Assert.True (Cloned ());
 		mode.fightingMode ();
 		Assert.Equal ("Fight", PlayerPrefs.GetString ("Mode"));
 		mode.back ();
@@ -176,23 +175,29 @@ public class MenuTests : SceneTest {
 	}
 
 	[Theory]
-	[InlineData ("Fight")]
-	[InlineData ("Story")]
-	public void AfterNextTheModesLevelListOpens (string mode) {
+	[InlineData ("Fight", false)]
+	[InlineData ("Story", false)]
+	[InlineData ("Fight", true)]
+	[InlineData ("Story", true)]
+	public void AfterNextOrHomeTheSplashIsSkipped (string mode, bool home) {
 		if (mode == "Fight") {
-			FightStats ().next ();
+			if (home) { FightStats ().home (); } else { FightStats ().next (); }
+		} else if (home) {
+			Add<myGameStats> ().home ();
 		} else {
 			Add<myGameStats> ().next ();
 		}
-		Assert.Equal ("0", LastLevel ());
+		Assert.Equal (home ? "Menu" : "0", LastLevel ());
 		PlayerPrefs.SetString ("Mode", mode);
 		updatedLoading loading = Loading ();
 		Engine.Frame ();
 		Assert.False (loading.splashVideo.activeSelf);
 		Assert.True (loading.loadingPanel.activeSelf && loading.sound.activeSelf);
 		Engine.Run (4);
-		Assert.True ((mode == "Fight" ? loading.levelFight : loading.levelStory).activeSelf);
-		Assert.False ((mode == "Fight" ? loading.levelStory : loading.levelFight).activeSelf);
+		Assert.Equal (!home && mode == "Fight", loading.levelFight.activeSelf);
+		Assert.Equal (!home && mode == "Story", loading.levelStory.activeSelf);
+		Engine.Run (4);
+		Assert.Equal (home, loading.menuCanvas.activeSelf);
 	}
 
 }

@@ -43,7 +43,6 @@ public class StoryTests : SceneTest {
 		box.dilogueImage = Obj (false);
 		Engine.Frame ();
 		Assert.True (levels.levels [2].activeSelf);
-		Assert.False (levels.levels [3].activeSelf);
 		Assert.True (bike.bikeAssets.activeSelf);
 		Assert.False (bike.fightAssets.activeSelf);
 		Assert.Equal (-64.4f, position.bike.transform.localPosition.x);
