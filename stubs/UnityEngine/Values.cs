@@ -25,10 +25,6 @@ namespace UnityEngine {
 			Vector3 d = a - b;
 			return (float)Math.Sqrt (d.x * d.x + d.y * d.y + d.z * d.z);
 		}
-
-		public override string ToString () {
-			return "(" + x.ToString ("F1") + ", " + y.ToString ("F1") + ", " + z.ToString ("F1") + ")";
-		}
 	}
 
 	public struct Color {

@@ -16,7 +16,6 @@ namespace admob {
 		static Admob instance = new Admob ();
 		public bool interstitialReady;
 		public int banners, interstitialsShown, interstitialsLoaded;
-		public AdSize bannerSize;
 
 		public static Admob Instance () {
 			return instance;
@@ -24,7 +23,6 @@ namespace admob {
 
 		public void showBannerRelative (AdSize size, int position, int marginY, string instanceName) {
 			banners++;
-			bannerSize = size;
 		}
 
 		public bool isInterstitialReady () {
