@@ -22,6 +22,8 @@ public class myGameStats1 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Ads = false;
+		dummy = 0;
+		dummy2 = 0;
 		flag = true;
 		PauseAnim = Pause_panel.GetComponent<Animation>();
 
