@@ -48,15 +48,14 @@ public class menuScr : MonoBehaviour {
         soundVal = soundSlider.value;
         // Music plays at a quarter of the slider value, so a full slider gives volume 0.25.
         sound.GetComponent<AudioSource>().volume = musicSlider.value / 4;
-        // Slider bands choose quality levels 0, 3 and 5; exactly 1.0 matches none and keeps the
-        // last level.
+        // Slider bands choose quality levels 0, 3 and 5; the top band takes the slider's end, 1.0.
         if(graphicSlider.value >= 0 && graphicSlider.value < 0.3f)
         QualitySettings.SetQualityLevel(0);
 
         if(graphicSlider.value >= 0.3f && graphicSlider.value < 0.65f)
         QualitySettings.SetQualityLevel(3);
 
-        if(graphicSlider.value >= 0.65f && graphicSlider.value < 1.0f)
+        if(graphicSlider.value >= 0.65f && graphicSlider.value <= 1.0f)
         QualitySettings.SetQualityLevel(5);
     }
 

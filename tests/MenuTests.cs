@@ -119,10 +119,10 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void GraphicSliderBandsSetQualityAndTheTopKeepsTheLast () {
+	public void GraphicSliderBandsSetQualityUpToItsEnd () {
 		menuScr menu = Menu ();
-		float[] values = { 0.29f, 0.3f, 0.64f, 0.65f, 1f, 0f };
-		int[] levels = { 0, 3, 3, 5, 5, 0 };
+		float[] values = { 0.29f, 0.3f, 0.64f, 0.65f, 0f, 1f };
+		int[] levels = { 0, 3, 3, 5, 0, 5 };
 		for (int i = 0; i < values.Length; i++) {
 			menu.graphicSlider.value = values [i];
 			Engine.Frame ();
@@ -181,7 +181,11 @@ public class MenuTests : SceneTest {
 	[InlineData ("Story", true)]
 	public void AfterNextOrHomeTheSplashIsSkipped (string mode, bool home) {
 		if (mode == "Fight") {
-			if (home) { FightStats ().home (); } else { FightStats ().next (); }
+			FightStats ().next ();
+			Engine.Reset ();
+			myGameStats1 stats = FightStats ();
+			Engine.Frame ();
+			if (home) { stats.home (); } else { stats.next (); }
 		} else if (home) {
 			Add<myGameStats> ().home ();
 		} else {
