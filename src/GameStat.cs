@@ -17,6 +17,8 @@ public class GameStat : MonoBehaviour {
 	void Start () {
 		if (PlayerPrefs.GetString ("sound") == "off") {
 			AudioListener.volume = 0;
+		} else {
+			AudioListener.volume = 1;
 		}
 
 

@@ -9,6 +9,8 @@ public class MenuScript : MonoBehaviour {
 		Time.timeScale = 1;
 		if (PlayerPrefs.GetString ("sound") == "off") {
 			AudioListener.volume = 0;
+		} else {
+			AudioListener.volume = 1;
 		}
 	}
 	

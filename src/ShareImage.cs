@@ -46,6 +46,7 @@ public class ShareImage : MonoBehaviour {
 		promos.SetActive (false);
 		
 		byte[] dataToSave = ss.EncodeToPNG();
+		Destroy (ss);
 		
 		// CreateDirectory does nothing if the folder already exists. Each share overwrites the
 		// same file.

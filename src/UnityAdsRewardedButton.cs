@@ -98,6 +98,7 @@ public class UnityAdsRewardedButton : MonoBehaviour {
 		
 		AdPan.SetActive (false);
 		UnityVideoMsg.enabled = false;
+		Time.timeScale = 1;
 	}
 	public void HideNow(){
 		UnityVideoMsg.enabled = false;

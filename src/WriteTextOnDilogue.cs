@@ -49,8 +49,8 @@ public class WriteTextOnDilogue : MonoBehaviour {
 			
 			i+=1;
 			yield return 0;
-			// Each letter waits one frame plus 0.05 seconds.
-			yield return new WaitForSeconds (0.05f);
+			// Each letter waits one frame plus letterPause seconds.
+			yield return new WaitForSeconds (letterPause);
 		}
 	}
 

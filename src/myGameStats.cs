@@ -76,6 +76,7 @@ public class myGameStats : MonoBehaviour {
 		}
 
 		Ads = false;
+		CancelInvoke ("my1");
 	}
 
 

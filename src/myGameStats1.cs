@@ -65,6 +65,7 @@ public class myGameStats1 : MonoBehaviour {
 		}
 
 		Ads = false;
+		CancelInvoke ("my1");
 	}
 	public void failWork(){
 		Invoke ("do1", 3f);

@@ -12,7 +12,7 @@ public class startDilogue : MonoBehaviour {
 	public GameObject bikeAssets;
 	// Use this for initialization
 	void Start () {
-		if (PlayerPrefs.GetString ("levelName1") != "3"||PlayerPrefs.GetString ("levelName1") != "7"||PlayerPrefs.GetString ("levelName1") != "1"||PlayerPrefs.GetString ("levelName1") != "9") {
+		if (PlayerPrefs.GetString ("levelName1") != "3"&&PlayerPrefs.GetString ("levelName1") != "7"&&PlayerPrefs.GetString ("levelName1") != "1"&&PlayerPrefs.GetString ("levelName1") != "9") {
 			fightingAssets.GetComponent<Canvas> ().enabled = false;
 		}
 		// Levels "1", "3", "7" and "9" use the bike canvas.
@@ -45,7 +45,7 @@ public class startDilogue : MonoBehaviour {
 	/// </summary>
 	public void do3(){
 		gameObject.SetActive (false);
-		if (PlayerPrefs.GetString ("levelName1") != "3"||PlayerPrefs.GetString ("levelName1") != "7"||PlayerPrefs.GetString ("levelName1") != "1"||PlayerPrefs.GetString ("levelName1") != "9") {
+		if (PlayerPrefs.GetString ("levelName1") != "3"&&PlayerPrefs.GetString ("levelName1") != "7"&&PlayerPrefs.GetString ("levelName1") != "1"&&PlayerPrefs.GetString ("levelName1") != "9") {
 			fightingAssets.GetComponent<Canvas> ().enabled = true;
 		}
 		if (PlayerPrefs.GetString ("levelName1") == "3"||PlayerPrefs.GetString ("levelName1") == "7"||PlayerPrefs.GetString ("levelName1") == "1"||PlayerPrefs.GetString ("levelName1") == "9") {

@@ -58,7 +58,8 @@ public class AdTests : SceneTest {
 		Advertisement.result = result;
 		Engine.Frame ();
 		button.Adback ();
-		Assert.False (button.AdPan.activeSelf || button.UnityVideoMsg.enabled);
+		Assert.False (button.AdPan.activeSelf || button.UnityVideoMsg.enabled || Time.timeScale < 1);
+		Time.timeScale = 0;
 		button.AdVidShow ();
 		Assert.True (button.AdPan.activeSelf && button.UnityVideoMsg.enabled);
 		Assert.Equal (message, button.UnityVideoMsg.text);

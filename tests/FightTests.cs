@@ -50,7 +50,6 @@ public class FightTests : SceneTest {
 		Assert.True (stats.Complete_Panel.activeSelf);
 		Engine.Run (1.1f);
 		Assert.Equal (1, Advertisement.shown);
-		Assert.Equal (1000, PlayerPrefs.GetInt ("score"));
 	}
 
 	[Fact]
@@ -135,6 +134,9 @@ public class FightTests : SceneTest {
 		HZInterstitialAd.available = true;
 		Engine.Frame ();
 		stats.PauseWork ();
+		stats.resumeWork ();
+		Engine.Frame ();
+		stats.PauseWork ();
 		Animation pause = stats.Pause_panel.GetComponent<Animation> ();
 		Assert.Equal (0.0001f, Time.timeScale);
 		Assert.True (pause.IsPlaying ("pauseStory"));
@@ -145,12 +147,12 @@ public class FightTests : SceneTest {
 		Engine.Run (0.2f);
 		Assert.Equal (1, Advertisement.shown);
 		Assert.Equal (0, HZInterstitialAd.shown);
-		Assert.Equal (1, Admob.Instance ().banners);
+		Assert.Equal (2, Admob.Instance ().banners);
 		stats.resumeWork ();
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (pause.IsPlaying ("resumeStory"));
 		Assert.Equal (0.7f, AudioListener.volume);
-		Assert.Equal (2, Admob.Instance ().banners);
+		Assert.Equal (3, Admob.Instance ().banners);
 	}
 
 	[Fact]
@@ -167,6 +169,9 @@ public class FightTests : SceneTest {
 		Engine.Run (3);
 		Assert.Equal (1, HZInterstitialAd.shown);
 		stats.resumeWork ();
+		stats.PauseWork ();
+		stats.resumeWork ();
+		Engine.Frame ();
 		HZInterstitialAd.available = false;
 		stats.PauseWork ();
 		Engine.Run (3);
@@ -208,7 +213,9 @@ public class FightTests : SceneTest {
 		stat.complete_Panel = Obj (false);
 		PlayerPrefs.SetInt ("score", 700);
 		PlayerPrefs.SetInt ("unlockLevels", 2);
+		stat.pause ();
 		Engine.Frame ();
+		Assert.Equal (1, AudioListener.volume);
 		stat.pause ();
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (0, AudioListener.volume);

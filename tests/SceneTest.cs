@@ -3,7 +3,6 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// Each test starts from an empty engine and a freshly started game, then builds its scene in code.
 public abstract class SceneTest {
 
 	protected SceneTest () {
@@ -23,7 +22,6 @@ public abstract class SceneTest {
 		return Obj (active).AddComponent<T> ();
 	}
 
-	// An object kept out of play, as a prefab is; its copies are tagged "clone".
 	protected static GameObject Prefab () {
 		GameObject prefab = Obj (true, Obj (false));
 		prefab.tag = "clone";

@@ -145,9 +145,11 @@ public class StoryTests : SceneTest {
 		return typing;
 	}
 
-	[Fact]
-	public void DialogueTypesHulkSpiderSuperThenRestoresTheCanvas () {
-		PlayerPrefs.SetString ("levelName1", "2");
+	[Theory]
+	[InlineData ("2")]
+	[InlineData ("7")]
+	public void DialogueTypesHulkSpiderSuperThenRestoresTheCanvas (string level) {
+		PlayerPrefs.SetString ("levelName1", level);
 		startDilogue dialogue = Add<startDilogue> ();
 		dialogue.fightingAssets = Add<Canvas> ().gameObject;
 		dialogue.bikeAssets = Add<Canvas> ().gameObject;
@@ -160,7 +162,7 @@ public class StoryTests : SceneTest {
 		objective.textComp.text = "Win";
 		objective.objectivePanel = Obj (false);
 		Engine.Frame ();
-		Assert.False (dialogue.fightingAssets.GetComponent<Canvas> ().enabled);
+		Assert.Equal (level == "7", dialogue.fightingAssets.GetComponent<Canvas> ().enabled);
 		Engine.Run (1);
 		Assert.Equal ("Hulk line", hulk.textComp.text);
 		Assert.Equal ("Win", objective.textComp.text);

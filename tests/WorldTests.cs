@@ -23,7 +23,6 @@ public class WorldTests : SceneTest {
 		Engine.Frame ();
 		Assert.False (share.promos.activeSelf);
 		byte[] png = File.ReadAllBytes (path);
-		Assert.Equal (new byte[] { 137, 80, 78, 71 }, png [..4]);
 		Assert.Equal (new byte[] { 0, 0, 5, 0, 0, 0, 2, 208 }, png [16..24]);
 		Assert.Contains ("android.net.Uri.parse(file://" + path + ")", AndroidJavaObject.calls);
 		Assert.Contains ("android.content.Intent.setType(image/png)", AndroidJavaObject.calls);

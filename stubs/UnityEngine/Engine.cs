@@ -119,6 +119,10 @@ namespace UnityEngine {
 			invokes.Add (new Call { target = target, method = method, due = time + delay });
 		}
 
+		internal static void CancelInvoke (MonoBehaviour target, string method) {
+			invokes.RemoveAll (c => c.target == target && c.method == method);
+		}
+
 		internal static void StartCoroutine (MonoBehaviour owner, IEnumerator body) {
 			Routine r = new Routine { owner = owner, body = body, afterFrame = -1 };
 			routines.Add (r);

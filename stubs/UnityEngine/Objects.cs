@@ -16,7 +16,10 @@ namespace UnityEngine {
 				((Component)obj).gameObject.components.Remove ((Component)obj);
 				return;
 			}
-			GameObject go = (GameObject)obj;
+			GameObject go = obj as GameObject;
+			if (go == null) {
+				return;
+			}
 			Engine.scene.Remove (go);
 			foreach (Component c in go.components) {
 				c.destroyed = true;
@@ -131,6 +134,10 @@ namespace UnityEngine {
 
 		public void Invoke (string methodName, float time) {
 			Engine.Invoke (this, methodName, time);
+		}
+
+		public void CancelInvoke (string methodName) {
+			Engine.CancelInvoke (this, methodName);
 		}
 
 		public void StartCoroutine (IEnumerator routine) {
