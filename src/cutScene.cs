@@ -8,8 +8,8 @@ public class cutScene : MonoBehaviour {
     {
         // Level strings are 1-based, so level "1" shows video[0]; the string must parse as an
         // integer.
-        int xs = int.Parse(PlayerPrefs.GetString("levelName1")) - 1;
-        video[xs].SetActive(true);
+        int index = int.Parse(PlayerPrefs.GetString("levelName1")) - 1;
+        video[index].SetActive(true);
     }
 
 	// Use this for initialization
